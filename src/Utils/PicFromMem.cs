@@ -19,10 +19,9 @@ namespace TagsLib_API.Utils
         {
             try
             {
-                using (var Str = new MemoryStream(data))
-                {
-                    image = Image.FromStream(Str);                    
-                }
+                // The stream stays open: GDI+ may read from it for as long as the image is used.
+                var Str = new MemoryStream(data);
+                image = Image.FromStream(Str);
             }
             catch (ArgumentException)
             {
@@ -45,7 +44,7 @@ namespace TagsLib_API.Utils
                     // over the new bitmap.
                     gr.CompositingMode = CompositingMode.SourceCopy;
                     gr.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                    gr.DrawImage(image, 0, 0);
+                    gr.DrawImage(image, 0, 0, image.Width, image.Height);
                 }
                 image.Dispose();
                 return bitmap;
