@@ -20,8 +20,7 @@ namespace TagsLib_API.Utils
             try
             {
                 // The stream stays open: GDI+ may read from it for as long as the image is used.
-                var Str = new MemoryStream(data);
-                image = Image.FromStream(Str);
+                image = Image.FromStream(new MemoryStream(data));
             }
             catch (ArgumentException)
             {
